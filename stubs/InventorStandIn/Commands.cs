@@ -20,7 +20,7 @@ namespace InventorStandIn
 
         public Inventor.ButtonDefinition AddButtonDefinition(string DisplayName, string InternalName, Inventor.CommandTypesEnum Classification, object ClientId, string DescriptionText, string ToolTipText, object StandardIcon, object LargeIcon, Inventor.ButtonDisplayEnum ButtonDisplay)
         {
-            ButtonDefinition definition = new ButtonDefinition(DisplayName, InternalName);
+            ButtonDefinition definition = new ButtonDefinition(DisplayName);
             Definitions.Add(definition);
             return definition;
         }
@@ -29,12 +29,10 @@ namespace InventorStandIn
     public class ButtonDefinition : Inventor.ButtonDefinition
     {
         public readonly string DisplayName;
-        public readonly string InternalName;
 
-        public ButtonDefinition(string displayName, string internalName)
+        public ButtonDefinition(string displayName)
         {
             DisplayName = displayName;
-            InternalName = internalName;
         }
 
         public event Inventor.ButtonDefinitionSink_OnExecuteEventHandler OnExecute;
