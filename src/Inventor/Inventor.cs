@@ -270,16 +270,12 @@ namespace Inventor
     [TypeIdentifier("D98A091D-3A0F-4C3E-B36E-61F62068D488", "Inventor.CommandTypesEnum")]
     public enum CommandTypesEnum
     {
-        kShapeEditCmdType = 1,
-        kQueryOnlyCmdType = 2,
-        kNonShapeEditCmdType = 32
+        kQueryOnlyCmdType = 2
     }
 
     [TypeIdentifier("D98A091D-3A0F-4C3E-B36E-61F62068D488", "Inventor.ButtonDisplayEnum")]
     public enum ButtonDisplayEnum
     {
-        kNoTextWithIcon = 43009,
-        kAlwaysDisplayText = 43010,
         kDisplayTextInLearningMode = 43011
     }
 
